@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace PatientenAuskunftApp
+{
+    [XamlFilePath("Styles/TabControl/SimpleTabResources.xaml")]
+    public partial class SimpleTabResources : ResourceDictionary
+    {
+        public SimpleTabResources()
+        {
+            // Loads the XAML; without it, SimpleTabStyle never gets defined.
+            InitializeComponent();
+        }
+    }
+}
