@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using PatientenAuskunftApp.Controls;
 using PatientenAuskunftApp.Resx;
-using PatientenAuskunftApp.Services;
 using PatientenAuskunftApp.Utils;
 using Pushwoosh;
 using Xamarin.Forms;
@@ -65,7 +64,7 @@ namespace PatientenAuskunftApp
                 System.Console.WriteLine("Push Received");
             };
 
-            // A failed delete shows an error but does not stop start-up, so OnAppStart still runs
+            // A failed delete shows an error but does not stop start-up, so InitApp still runs
             // afterwards.
             try
             {
@@ -76,18 +75,18 @@ namespace PatientenAuskunftApp
                 await ModalUtils.ShowError(AppResources.DeleteDocumentsError);
             }
 
-            OnAppStart();
+            InitApp();
         }
 
         void DeleteDocuments()
         {
             FileInfo[] fileInfos;
             DirectoryInfo dirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments));
-            // The "PDFPrefix" resource is used as a search pattern for GetFiles, so it must be
+            // The "PDFPrefix" resource starts the search pattern for GetFiles, so it must be
             // present in the application resources or this lookup throws.
-            if (dirInfo.GetFiles(Application.Current.Resources["PDFPrefix"].ToString()).Any())
+            if (dirInfo.GetFiles(Application.Current.Resources["PDFPrefix"].ToString() + "*").Any())
             {
-                fileInfos = dirInfo.GetFiles(Application.Current.Resources["PDFPrefix"].ToString());
+                fileInfos = dirInfo.GetFiles(Application.Current.Resources["PDFPrefix"].ToString() + "*");
                 foreach (var f in fileInfos)
                 {
                     File.Delete(f.FullName);

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace PatientenAuskunftApp
 {
-    [XamlFilePath("Styles/TabControl/SimpleTabResources.xaml")]
     public partial class SimpleTabResources : ResourceDictionary
     {
         public SimpleTabResources()

@@ -3,7 +3,6 @@ using System.Linq;
 using PatientenAuskunftApp.Controls;
 using PatientenAuskunftApp.Models;
 using PatientenAuskunftApp.Resx;
-using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

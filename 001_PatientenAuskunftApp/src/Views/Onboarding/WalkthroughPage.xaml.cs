@@ -1,5 +1,3 @@
-using PatientenAuskunftApp.Services;
-using PatientenAuskunftApp.ViewModels.Settings;
 using Xamanimation;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,4 +1,3 @@
-using PatientenAuskunftApp.Base;
 using Xamanimation;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,0 +1,57 @@
+// Stand-in for Plugin.Permissions on Android: a permission is checked and asked of the phone
+// through the current activity, and the phone answers at once.
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Plugin.Permissions.Abstractions;
+using Xamarin.Essentials;
+
+namespace Plugin.Permissions.Abstractions
+{
+    public enum Permission
+    {
+        Unknown,
+        Camera,
+        Storage
+    }
+
+    public enum PermissionStatus
+    {
+        Denied,
+        Disabled,
+        Granted,
+        Restricted,
+        Unknown
+    }
+}
+
+namespace Plugin.Permissions
+{
+    public class CrossPermissions
+    {
+        public static CrossPermissions Current { get; } = new CrossPermissions();
+
+        static string[] AndroidNames(Permission permission) =>
+            permission == Permission.Camera ? new[] { "android.permission.CAMERA" }
+            : permission == Permission.Storage ? new[] { "android.permission.READ_EXTERNAL_STORAGE", "android.permission.WRITE_EXTERNAL_STORAGE" }
+            : new string[0];
+
+        public Task<PermissionStatus> CheckPermissionStatusAsync(Permission permission)
+        {
+            var names = AndroidNames(permission);
+            bool granted = names.Length > 0 && names.All(n => Platform.CurrentActivity.CheckSelfPermission(n) == Android.Content.PM.Permission.Granted);
+            return Task.FromResult(granted ? PermissionStatus.Granted : PermissionStatus.Denied);
+        }
+
+        public async Task<Dictionary<Permission, PermissionStatus>> RequestPermissionsAsync(params Permission[] permissions)
+        {
+            var results = new Dictionary<Permission, PermissionStatus>();
+            foreach (var permission in permissions)
+            {
+                Platform.CurrentActivity.RequestPermissions(AndroidNames(permission), 0);
+                results[permission] = await CheckPermissionStatusAsync(permission);
+            }
+            return results;
+        }
+    }
+}
