@@ -17,7 +17,8 @@ namespace Android.Runtime
             get => Environment.GetEnvironmentVariable("HOME");
             set
             {
-                System.IO.Directory.CreateDirectory(value);
+                // The app's files folder, which .NET names the documents folder.
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(value, "Documents"));
                 Environment.SetEnvironmentVariable("HOME", value);
             }
         }

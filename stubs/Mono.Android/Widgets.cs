@@ -32,6 +32,8 @@ namespace Android.Views
 
         public Context Context { get; }
 
+        public Content.Res.Resources Resources => Context.Resources;
+
         public int Id { get; set; }
 
         public int Left { get; private set; }
