@@ -32,6 +32,8 @@ namespace AndroidDevice
         /// <summary>The app's folder on this phone: documents and preferences. A new folder is a fresh install.</summary>
         public Phone(string storageFolder)
         {
+            // The phone's language is German, as the app's.
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = new System.Globalization.CultureInfo("de-DE");
             DeviceHost.StorageFolder = System.IO.Path.GetFullPath(storageFolder);
             DeviceHost.Told += request =>
             {

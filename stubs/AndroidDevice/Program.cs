@@ -1,6 +1,5 @@
 // Stand-in for an Android phone, on the command line: one command a line on standard input.
 using System;
-using System.Globalization;
 using System.Threading;
 
 namespace AndroidDevice
@@ -33,7 +32,6 @@ namespace AndroidDevice
                 else if (args[i] == "--push")
                     push = args[i + 1];
 
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("de-DE");
             var output = new object();
             string last = null;
             var phone = new Phone(storage);

@@ -144,7 +144,7 @@ namespace Xamarin.Forms
         /// <summary>Application.Properties, kept in the app's folder on the phone.</summary>
         class Deserializer : IDeserializer
         {
-            static string PropertyStore => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PropertyStore.forms");
+            static string PropertyStore => Path.Combine(Android.Runtime.DeviceHost.StorageFolder, "PropertyStore.forms");
 
             static DataContractSerializer Serializer => new DataContractSerializer(typeof(Dictionary<string, object>));
 

@@ -1,0 +1,29 @@
+using System;
+using System.IO;
+using AndroidDevice;
+using Xunit;
+
+// The phone's main loop, the application and the popup stack are one per process, as on a phone.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PatientenAuskunftApp.Tests
+{
+    /// <summary>A phone with the app freshly installed (its own storage folder).</summary>
+    public static class NewPhone
+    {
+        public static Phone Install(out string documents)
+        {
+            string storage = Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid().ToString("N"));
+            var phone = new Phone(storage);
+            documents = Path.Combine(storage, "Documents");
+            return phone;
+        }
+
+        public static Phone Started()
+        {
+            var phone = Install(out _);
+            phone.Start();
+            return phone;
+        }
+    }
+}
