@@ -70,6 +70,10 @@ namespace AndroidDevice
             var launcher = LauncherActivity();
             OnMain(() =>
             {
+                // A start is a new process: nothing of an earlier run is left on the screen.
+                PopupNavigation.Instance.PopAllAsync();
+                foreach (var dialog in Dialog.Showing.ToList())
+                    dialog.Dismiss();
                 var activity = (Activity)Activator.CreateInstance(launcher);
                 if (pushMessage != null)
                     activity.Intent.PutExtra(Pushwoosh.PushManager.PushMessageExtra, pushMessage);
@@ -191,7 +195,7 @@ namespace AndroidDevice
                     if (field.GetValue(owner) is Element named && !names.ContainsKey(named))
                         names[named] = field.Name;
             var text = new StringBuilder($"[{kind}] {PagePath(page)}\n");
-            foreach (var element in Elements(page))
+            foreach (var element in Elements(page).Concat(page.ToolbarItems))
             {
                 string line = Line(element);
                 if (line == null)
@@ -232,7 +236,10 @@ namespace AndroidDevice
             {
                 case Label label:
                     string kind = Taps(label).Any() ? "link" : "label";
-                    return string.IsNullOrEmpty(label.Text) && label.FormattedText == null ? null : $"{kind}{{name}}: {Show(label.Text ?? label.FormattedText.ToString())}";
+                    string text = label.Text ?? label.FormattedText?.ToString();
+                    // An icon's colour tells its meaning, so it is shown.
+                    string colour = text?.Any(IsIcon) == true && label.TextColor != Color.Default ? $" [colour {label.TextColor.ToHex()}]" : string.Empty;
+                    return string.IsNullOrEmpty(text) ? null : $"{kind}{{name}}: {Show(text)}{colour}";
                 case Button button:
                     return $"button{{name}}: {Show(button.Text)}{(button.IsEnabled ? string.Empty : " (disabled)")}";
                 case Entry entry:
@@ -240,6 +247,8 @@ namespace AndroidDevice
                 case DatePicker picker:
                     var control = (FormsPlatform.GetRenderer(picker) as Xamarin.Forms.Platform.Android.DatePickerRenderer)?.Control;
                     return $"date picker{{name}}: {control?.Text ?? picker.Date.ToString(picker.Format)}{(control?.TextColor is Android.Graphics.Color c ? " [colour " + c + "]" : string.Empty)}";
+                case ToolbarItem item:
+                    return $"toolbar{{name}}: {item.Text ?? (item.IconImageSource as FileImageSource)?.File}";
                 case ZXingScannerView scanner:
                     return $"camera{{name}}: {(scanner.IsScanning ? "scanning" : "stopped")}{(scanner.IsAnalyzing ? ", analysing" : string.Empty)}, torch {(scanner.IsTorchOn ? "on" : "off")}";
                 default:
@@ -249,7 +258,9 @@ namespace AndroidDevice
 
         /// <summary>Icon glyphs (private use characters) are shown by their code.</summary>
         static string Show(string text) =>
-            string.Concat((text ?? string.Empty).Select(ch => ch >= '\uE000' && ch <= '\uF8FF' ? $"<icon {(int)ch:X4}>" : ch.ToString()));
+            string.Concat((text ?? string.Empty).Select(ch => IsIcon(ch) ? $"<icon {(int)ch:X4}>" : ch.ToString()));
+
+        static bool IsIcon(char ch) => ch >= '\uE000' && ch <= '\uF8FF';
 
         static IEnumerable<TapGestureRecognizer> Taps(Element element) =>
             element is View view ? view.GestureRecognizers.OfType<TapGestureRecognizer>() : Enumerable.Empty<TapGestureRecognizer>();
@@ -257,8 +268,7 @@ namespace AndroidDevice
         Element Find(string what)
         {
             what = what.Trim();
-            if (shown.Count == 0)
-                Screen();
+            Screen();
             var match = int.TryParse(what, out int number)
                 ? shown.FirstOrDefault(s => s.Number == number)
                 : shown.FirstOrDefault(s => s.Line.Contains(" " + what + ":") || s.Line.EndsWith(": " + what) || s.Line.Contains(": " + what + " ("));
@@ -273,6 +283,11 @@ namespace AndroidDevice
                 if (!button.IsEnabled)
                     return "the button is disabled";
                 ((IButtonController)button).SendClicked();
+                return null;
+            }
+            if (element is ToolbarItem item)
+            {
+                ((IMenuItemController)item).Activate();
                 return null;
             }
             if (element is DatePicker picker && FormsPlatform.GetRenderer(picker) is Xamarin.Forms.Platform.Android.DatePickerRenderer renderer)
