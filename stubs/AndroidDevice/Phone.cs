@@ -25,6 +25,7 @@ namespace AndroidDevice
     {
         static readonly object started = new object();
         static Thread mainThread;
+        static Phone current;
 
         readonly List<string> told = new List<string>();
         List<(int Number, Element Element, string Line)> shown = new List<(int, Element, string)>();
@@ -35,20 +36,37 @@ namespace AndroidDevice
             // The phone's language is German, as the app's.
             System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = new System.Globalization.CultureInfo("de-DE");
             DeviceHost.StorageFolder = System.IO.Path.GetFullPath(storageFolder);
-            DeviceHost.Told += request =>
-            {
-                lock (told)
-                    told.Add(request);
-                Output?.Invoke("[phone] " + request);
-            };
-            PopupNavigation.Instance.Pushed += (sender, popup) => Output?.Invoke("[popup shown]\n" + Describe(popup, "popup"));
-            PopupNavigation.Instance.Popped += (sender, popup) => Output?.Invoke("[popup closed] " + popup.GetType().Name);
+            // One phone at a time in a process: an earlier one is switched off.
+            current?.SwitchOff();
+            current = this;
+            DeviceHost.Told += OnTold;
+            PopupNavigation.Instance.Pushed += OnPopupPushed;
+            PopupNavigation.Instance.Popped += OnPopupPopped;
             lock (started)
                 if (mainThread == null)
                 {
                     mainThread = new Thread(() => Looper.MainLooper.Loop()) { IsBackground = true, Name = "main" };
                     mainThread.Start();
                 }
+        }
+
+        void OnTold(string request)
+        {
+            lock (told)
+                told.Add(request);
+            Output?.Invoke("[phone] " + request);
+        }
+
+        void OnPopupPushed(object sender, PopupPage popup) => Output?.Invoke("[popup shown]\n" + Describe(popup, "popup"));
+
+        void OnPopupPopped(object sender, PopupPage popup) => Output?.Invoke("[popup closed] " + popup.GetType().Name);
+
+        void SwitchOff()
+        {
+            DeviceHost.Told -= OnTold;
+            PopupNavigation.Instance.Pushed -= OnPopupPushed;
+            PopupNavigation.Instance.Popped -= OnPopupPopped;
+            shown.Clear();
         }
 
         /// <summary>Where the phone writes what it shows as it happens (popups, requests); null for none.</summary>
@@ -72,8 +90,12 @@ namespace AndroidDevice
             {
                 // A start is a new process: nothing of an earlier run is left on the screen.
                 PopupNavigation.Instance.PopAllAsync();
+                shown.Clear();
                 foreach (var dialog in Dialog.Showing.ToList())
                     dialog.Dismiss();
+                // Nor any MessagingCenter subscription of its pages (the process's static state).
+                var subscriptions = typeof(MessagingCenter).GetField("_subscriptions", BindingFlags.Instance | BindingFlags.NonPublic);
+                ((System.Collections.IDictionary)subscriptions.GetValue(MessagingCenter.Instance)).Clear();
                 var activity = (Activity)Activator.CreateInstance(launcher);
                 if (pushMessage != null)
                     activity.Intent.PutExtra(Pushwoosh.PushManager.PushMessageExtra, pushMessage);
