@@ -1,5 +1,5 @@
 // Stand-in for ZXing.Net.Mobile.Forms: the scanner page and view, over the phone's camera and
-// torch. The camera hands the view what it sees; a picture is decoded by the served ZXing.Net.
+// torch. The camera hands the view the codes it sees (ZXing.Result is the served ZXing.Net's).
 using Android.Runtime;
 using Xamarin.Forms;
 using ZXing.Mobile;
@@ -49,14 +49,6 @@ namespace ZXing.Net.Mobile.Forms
         {
             if (IsScanning && IsAnalyzing)
                 OnScanResult?.Invoke(result);
-        }
-
-        /// <summary>The camera saw a picture (RGB24 pixels): the codes in it are decoded.</summary>
-        public void RaiseScanPicture(byte[] rgb, int width, int height)
-        {
-            var result = new BarcodeReaderGeneric().Decode(new RGBLuminanceSource(rgb, width, height, RGBLuminanceSource.BitmapFormat.RGB24));
-            if (result != null)
-                RaiseScanResult(result);
         }
     }
 
