@@ -21,6 +21,8 @@ namespace PatientenAuskunftApp.Tests
             Assert.Contains("headerLabel: Negativ", screen);
             Assert.Contains("descriptionLabel: SARS-CoV-2 PCR", screen);
             Assert.Contains("commentLabel: Im untersuchten Material wurde kein SARS-CoV-2 nachgewiesen.", screen);
+            // The result page's storyboards ran without error.
+            Assert.DoesNotContain(phone.Told, told => told.StartsWith("crash"));
         }
 
         // Each answer of the server ends where ValidationPage says.
