@@ -6,6 +6,7 @@ using System.Threading;
 
 namespace Android.OS
 {
+    [Runtime.Register("android/os/Bundle", DoNotGenerateAcw = true)]
     public class Bundle : Java.Lang.Object
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();

@@ -26,6 +26,7 @@ namespace Android.Graphics
 
 namespace Android.Views
 {
+    [Android.Runtime.Register("android/view/View", DoNotGenerateAcw = true)]
     public class View : Java.Lang.Object
     {
         public View(Context context) => Context = context;
@@ -57,6 +58,7 @@ namespace Android.Views
         public virtual View FindViewById(int id) => id != 0 && Id == id ? this : null;
     }
 
+    [Android.Runtime.Register("android/view/ViewGroup", DoNotGenerateAcw = true)]
     public class ViewGroup : View
     {
         readonly List<View> children = new List<View>();
