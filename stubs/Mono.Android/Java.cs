@@ -140,6 +140,45 @@ namespace Java.Lang
     }
 }
 
+namespace Java.Lang
+{
+    [Register("java/lang/Integer", DoNotGenerateAcw = true)]
+    public sealed class Integer : Object
+    {
+        internal Integer(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        public int IntValue() => (int)JavaVM.Current.Invoke(JavaVM.Current.Deref(Handle), "intValue", "()I");
+
+        public override string ToString() => IntValue().ToString();
+    }
+}
+
+namespace Android.Runtime
+{
+    /// <summary>A Java collection seen as a plain Java object; its items come as managed peers.</summary>
+    [Register("java/util/ArrayList", DoNotGenerateAcw = true)]
+    public class JavaList : Java.Lang.Object, System.Collections.IEnumerable
+    {
+        public JavaList(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        System.Collections.IList Items => (System.Collections.IList)JavaVM.Current.Deref(Handle);
+
+        public int Count => Items.Count;
+
+        public object this[int index] => JavaVM.Current.ToManaged(Items[index], typeof(Java.Lang.Object));
+
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            for (int n = 0; n < Count; n++)
+                yield return this[n];
+        }
+    }
+}
+
 namespace Java.Util
 {
     [Register("java/util/Date", DoNotGenerateAcw = true)]

@@ -114,6 +114,8 @@ namespace Android.Runtime
             DefineClass("java/lang/Throwable")
                 .Constructor("(Ljava/lang/String;)V", (self, args) => self["message"] = args[0])
                 .Method("getMessage.()Ljava/lang/String;", (self, args) => self["message"]);
+            DefineClass("java/lang/Integer")
+                .Method("intValue.()I", (self, args) => self["value"]);
             DefineClass("java/util/Date")
                 .Constructor("()V", (self, args) => self["time"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds())
                 .Constructor("(J)V", (self, args) => self["time"] = args[0])
@@ -140,9 +142,10 @@ namespace Android.Runtime
             return this;
         }
 
-        /// <summary>The installed app: the assemblies beside it that build on this runtime.</summary>
+        /// <summary>The installed app: this runtime and the assemblies beside it that build on it.</summary>
         static IEnumerable<Assembly> AppAssemblies()
         {
+            yield return typeof(JavaVM).Assembly;
             var loaded = AppDomain.CurrentDomain.GetAssemblies().GroupBy(a => a.GetName().Name).ToDictionary(g => g.Key, g => g.First());
             foreach (var file in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
             {
@@ -219,7 +222,7 @@ namespace Android.Runtime
                         continue;
                     string key = register.DoNotGenerateAcw || type.IsInterface ? register.Name : "acw:" + register.Name;
                     // An interface's invoker, or an abstract class's invoker, stands in for it.
-                    var mapped = type.IsInterface ? type.Assembly.GetType(register.Connector ?? string.Empty) ?? type : type;
+                    var mapped = type.IsInterface && !string.IsNullOrEmpty(register.Connector) ? type.Assembly.GetType(register.Connector) ?? type : type;
                     if (!boundTypes.TryGetValue(key, out var known) || (known.IsAbstract && !mapped.IsAbstract))
                         boundTypes[key] = mapped;
                 }
@@ -407,7 +410,8 @@ namespace Android.Runtime
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
             }
             finally
             {
@@ -450,6 +454,9 @@ namespace Android.Runtime
                 return null;
             if (value is JavaObject javaObject)
                 return Peer(javaObject, type);
+            // A Java collection handed over as a plain object.
+            if (value is IList && type.IsAssignableFrom(typeof(JavaList)))
+                return new JavaList(NewReference(value), JniHandleOwnership.TransferLocalRef);
             if (value is IList list && type != typeof(object) && !type.IsAssignableFrom(value.GetType()))
             {
                 var element = type.IsGenericType ? type.GetGenericArguments()[0] : typeof(object);
@@ -470,6 +477,14 @@ namespace Android.Runtime
             var handle = NewReference(javaObject);
             var peer = Activator.CreateInstance(wrapper, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { handle, JniHandleOwnership.TransferLocalRef }, null);
             return peer;
+        }
+
+        /// <summary>A java.lang.Integer.</summary>
+        public JavaObject Box(int value)
+        {
+            var boxed = Allocate(FindClass("java/lang/Integer"));
+            boxed["value"] = value;
+            return boxed;
         }
 
         /// <summary>Binds the managed peer to its Java object, if it has none yet.</summary>
