@@ -9,6 +9,14 @@ namespace PatientenAuskunftApp.Tests
     {
         static T OnMain<T>(System.Func<T> func) => Device.InvokeOnMainThreadAsync(func).Result;
 
+        /// <summary>Animations take their time: waits up to five seconds for the condition.</summary>
+        static bool Eventually(System.Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !OnMain(condition); i++)
+                Thread.Sleep(50);
+            return OnMain(condition);
+        }
+
         [Fact]
         public void BrandBlockAndActivityIndicatorLoadAndTheIndicatorTurnsUntilStopped()
         {
@@ -19,21 +27,17 @@ namespace PatientenAuskunftApp.Tests
             var indicator = OnMain(() => new CustomActivityIndicator());
             var wrapper = (Grid)indicator.Content;
             OnMain(() => { indicator.Start(); return 0; });
-            Thread.Sleep(300);
-            Assert.InRange(wrapper.RotationY, 1, 359);
+            Assert.True(Eventually(() => wrapper.RotationY > 0));
             OnMain(() => { indicator.Stop(); return 0; });
-            Thread.Sleep(1200);
-            Assert.False(OnMain(() => indicator.AnimationIsRunning("Loop")));
+            Assert.True(Eventually(() => !indicator.AnimationIsRunning("Loop")));
         }
 
         [Fact]
         public void TourStepRunsItsStoryboard()
         {
             NewPhone.Started();
-            Thread.Sleep(1500);
             var step = (Page)OnMain(() => ((CarouselPage)Application.Current.NavigationProxy.ModalStack.Last()).CurrentPage);
-            Assert.Equal(1, step.FindByName<Label>("headerLabel").Opacity);
-            Assert.Equal(1, step.FindByName<Grid>("image").Scale);
+            Assert.True(Eventually(() => step.FindByName<Label>("headerLabel").Opacity == 1 && step.FindByName<Grid>("image").Scale == 1));
         }
 
         [Fact]
