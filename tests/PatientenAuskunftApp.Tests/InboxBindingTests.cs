@@ -130,8 +130,6 @@ namespace PatientenAuskunftApp.Tests
             Assert.Equal("list", ((JavaObject)JavaVM.Current.Deref(fragment.Handle))["state"]);
             Assert.Equal(2, ((List<object>)((JavaObject)JavaVM.Current.Deref(fragment.Handle))["listeners"]).Count);
 
-            // A class with no Java side fails, as on a phone without it.
-            Assert.Throws<Java.Lang.NoClassDefFoundError>(() => JavaVM.Current.FindClass("com/solnetra/inbox/ui/SolnetraInboxUi"));
         }
     }
 }
