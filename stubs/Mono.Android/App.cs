@@ -16,19 +16,8 @@ namespace Android.App
     public sealed class ActivityAttribute : Attribute
     {
         public string Label { get; set; }
-        public string Icon { get; set; }
-        public string Theme { get; set; }
         public bool MainLauncher { get; set; }
-        public LaunchMode LaunchMode { get; set; }
         public ConfigChanges ConfigurationChanges { get; set; }
-    }
-
-    public enum LaunchMode
-    {
-        Multiple,
-        SingleTop,
-        SingleTask,
-        SingleInstance
     }
 
     public class Activity : Context
@@ -117,7 +106,7 @@ namespace Android.App
             var ids = context.Resources;
             var pickers = new LinearLayout(context) { Id = ids.GetIdentifier("pickers", "id", "android") };
             foreach (var (name, value) in new[] { ("month", monthOfYear), ("day", dayOfMonth), ("year", year) })
-                pickers.AddView(new NumberPicker(context) { Id = ids.GetIdentifier(name, "id", "android"), Value = value, Name = name });
+                pickers.AddView(new NumberPicker(context) { Id = ids.GetIdentifier(name, "id", "android"), Name = name });
             ContentView.AddView(pickers);
         }
 
@@ -140,9 +129,6 @@ namespace Android.Content.PM
     public enum ConfigChanges
     {
         Orientation = 0x80,
-        ScreenSize = 0x400,
-        UiMode = 0x200,
-        ScreenLayout = 0x100,
-        SmallestScreenSize = 0x800
+        ScreenSize = 0x400
     }
 }

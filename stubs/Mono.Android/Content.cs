@@ -13,8 +13,7 @@ namespace Android.Content
     {
         GrantReadUriPermission = 0x1,
         ClearWhenTaskReset = 0x80000,
-        NewTask = 0x10000000,
-        ClearTop = 0x4000000
+        NewTask = 0x10000000
     }
 
     public class Intent : Java.Lang.Object
@@ -157,8 +156,6 @@ namespace Android.Net
         Uri(string text) => this.text = text;
 
         public static Uri Parse(string uriString) => new Uri(uriString);
-
-        public string Scheme => text.Contains(":") ? text.Substring(0, text.IndexOf(':')) : null;
 
         public override string ToString() => text;
     }

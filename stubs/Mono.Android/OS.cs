@@ -9,13 +9,6 @@ namespace Android.OS
     [Runtime.Register("android/os/Bundle", DoNotGenerateAcw = true)]
     public class Bundle : Java.Lang.Object
     {
-        readonly Dictionary<string, object> values = new Dictionary<string, object>();
-
-        public void PutString(string key, string value) => values[key] = value;
-
-        public string GetString(string key) => values.TryGetValue(key, out var value) ? value as string : null;
-
-        public bool ContainsKey(string key) => values.ContainsKey(key);
     }
 
     /// <summary>The main thread's loop: whatever thread calls Loop runs every posted action, in order.</summary>

@@ -59,9 +59,6 @@ namespace Android.Runtime
 
         public JValue(bool value) : this() => z = value;
         public JValue(int value) : this() => i = value;
-        public JValue(long value) : this() => j = value;
-        public JValue(float value) : this() => f = value;
-        public JValue(double value) : this() => d = value;
         public JValue(IntPtr value) : this() => l = value;
 
         internal object Read(string type) => JniArgumentValue.Read(type, z, i, j, f, d, l);
@@ -86,8 +83,6 @@ namespace Android.Runtime
         public static void DeleteLocalRef(IntPtr handle) => Vm.DeleteReference(handle);
 
         public static void DeleteGlobalRef(IntPtr handle) => Vm.DeleteReference(handle);
-
-        public static IntPtr FindClass(string name) => Vm.NewReference(Vm.FindClass(name));
 
         public static IntPtr GetObjectClass(IntPtr handle) => Vm.NewReference(Vm.ClassOfValue(Vm.Deref(handle)));
 
@@ -214,10 +209,7 @@ namespace Java.Interop
         public JniArgumentValue(bool value) : this() => z = value;
         public JniArgumentValue(int value) : this() => i = value;
         public JniArgumentValue(long value) : this() => j = value;
-        public JniArgumentValue(float value) : this() => f = value;
-        public JniArgumentValue(double value) : this() => d = value;
         public JniArgumentValue(IntPtr value) : this() => l = value;
-        public JniArgumentValue(JniObjectReference value) : this() => l = value.Handle;
 
         internal object Read(string type) => Read(type, z, i, j, f, d, l);
 
@@ -321,12 +313,9 @@ namespace Java.Interop
 
         public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Call(encodedMember, self, parameters, true);
         public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Object(Call(encodedMember, self, parameters, true));
-        public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (bool)Call(encodedMember, self, parameters, true);
-        public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (int)Call(encodedMember, self, parameters, true);
         public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Call(encodedMember, self, parameters, false);
         public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Object(Call(encodedMember, self, parameters, false));
         public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (bool)Call(encodedMember, self, parameters, false);
-        public int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (int)Call(encodedMember, self, parameters, false);
         public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Call(encodedMember, self, parameters, true);
         public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Object(Call(encodedMember, self, parameters, true));
         public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (bool)Call(encodedMember, self, parameters, true);
@@ -348,8 +337,6 @@ namespace Java.Interop
 
         public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) => Call(encodedMember, parameters);
         public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => new JniObjectReference(JavaVM.Current.NewReference(Call(encodedMember, parameters)));
-        public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => (int)Call(encodedMember, parameters);
-        public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => (bool)Call(encodedMember, parameters);
     }
 
     public sealed class JniStaticFields

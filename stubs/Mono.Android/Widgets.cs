@@ -37,19 +37,7 @@ namespace Android.Views
 
         public int Id { get; set; }
 
-        public int Left { get; private set; }
-        public int Top { get; private set; }
-        public int Right { get; private set; }
-        public int Bottom { get; private set; }
-
-        public void Layout(int l, int t, int r, int b)
-        {
-            Left = l;
-            Top = t;
-            Right = r;
-            Bottom = b;
-            OnLayout(true, l, t, r, b);
-        }
+        public void Layout(int l, int t, int r, int b) => OnLayout(true, l, t, r, b);
 
         protected virtual void OnLayout(bool changed, int l, int t, int r, int b)
         {
@@ -136,8 +124,6 @@ namespace Android.Widget
     {
         public NumberPicker(Context context) : base(context) =>
             AddView(new EditText(context) { Id = context.Resources.GetIdentifier("numberpicker_input", "id", "android") });
-
-        public int Value { get; set; }
 
         /// <summary>Which field of the date this spinner is, as the platform's layout names it.</summary>
         public string Name { get; set; }

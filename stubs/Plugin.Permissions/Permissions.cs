@@ -10,18 +10,13 @@ namespace Plugin.Permissions.Abstractions
 {
     public enum Permission
     {
-        Unknown,
-        Camera,
         Storage
     }
 
     public enum PermissionStatus
     {
         Denied,
-        Disabled,
-        Granted,
-        Restricted,
-        Unknown
+        Granted
     }
 }
 
@@ -32,14 +27,12 @@ namespace Plugin.Permissions
         public static CrossPermissions Current { get; } = new CrossPermissions();
 
         static string[] AndroidNames(Permission permission) =>
-            permission == Permission.Camera ? new[] { "android.permission.CAMERA" }
-            : permission == Permission.Storage ? new[] { "android.permission.READ_EXTERNAL_STORAGE", "android.permission.WRITE_EXTERNAL_STORAGE" }
-            : new string[0];
+            new[] { "android.permission.READ_EXTERNAL_STORAGE", "android.permission.WRITE_EXTERNAL_STORAGE" };
 
         public Task<PermissionStatus> CheckPermissionStatusAsync(Permission permission)
         {
             var names = AndroidNames(permission);
-            bool granted = names.Length > 0 && names.All(n => Platform.CurrentActivity.CheckSelfPermission(n) == Android.Content.PM.Permission.Granted);
+            bool granted = names.All(n => Platform.CurrentActivity.CheckSelfPermission(n) == Android.Content.PM.Permission.Granted);
             return Task.FromResult(granted ? PermissionStatus.Granted : PermissionStatus.Denied);
         }
 
