@@ -8,9 +8,7 @@ namespace PatientenAuskunftApp.Tests
         [Fact]
         public void DatePickerShowsGreyPlaceholderUntilPickedAndOrdersDayMonthYear()
         {
-            var phone = NewPhone.Started();
-            phone.Do("back");
-            phone.Do("tap Start");
+            var phone = NewPhone.Scanner();
             phone.Do("camera ABC123-3f2504e0-4f89-11d3-9a0c-0305e82c3301");
             Assert.Contains("date picker dp_datePicker: Geburtsdatum wählen [colour #FFCECECE]", phone.Screen());
 

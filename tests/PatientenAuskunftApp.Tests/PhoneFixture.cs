@@ -25,5 +25,14 @@ namespace PatientenAuskunftApp.Tests
             phone.Start();
             return phone;
         }
+
+        /// <summary>Past the tour, on the scanner.</summary>
+        public static Phone Scanner()
+        {
+            var phone = Started();
+            phone.Do("back");
+            phone.Do("tap Start");
+            return phone;
+        }
     }
 }

@@ -71,9 +71,7 @@ namespace PatientenAuskunftApp.Tests
         [Fact]
         public void EmptyLastNameIsAskedFor()
         {
-            var phone = NewPhone.Started();
-            phone.Do("back");
-            phone.Do("tap Start");
+            var phone = NewPhone.Scanner();
             phone.Do("camera ABC123-" + Final);
             phone.Do("tap btn_Send");
             Assert.Contains("label: Bitte geben Sie Ihren Nachnamen ein.", phone.Screen());

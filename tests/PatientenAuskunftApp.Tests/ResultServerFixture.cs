@@ -25,9 +25,7 @@ namespace PatientenAuskunftApp.Tests
         /// <summary>From the start page to the validation page's answer, as a user goes.</summary>
         public static Phone Query(string code, string lastname, string birthDate, string expected)
         {
-            var phone = NewPhone.Started();
-            phone.Do("back");
-            phone.Do("tap Start");
+            var phone = NewPhone.Scanner();
             phone.Do("camera ABC123-" + code);
             phone.Do("type entry_LastName " + lastname);
             phone.Do("tap dp_datePicker");

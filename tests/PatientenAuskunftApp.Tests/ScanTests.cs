@@ -9,18 +9,10 @@ namespace PatientenAuskunftApp.Tests
     {
         const string Valid = "ABC123-3f2504e0-4f89-11d3-9a0c-0305e82c3301";
 
-        static AndroidDevice.Phone Scanner()
-        {
-            var phone = NewPhone.Started();
-            phone.Do("back");
-            phone.Do("tap Start");
-            return phone;
-        }
-
         [Fact]
         public void RejectedCodesShowTheirErrorAndScanningGoesOn()
         {
-            var phone = Scanner();
+            var phone = NewPhone.Scanner();
             int told = phone.Told.Count;
             var shown = new System.Collections.Generic.List<string>();
             phone.Output = shown.Add;
@@ -42,7 +34,7 @@ namespace PatientenAuskunftApp.Tests
         [Fact]
         public void LightButtonSwitchesTheTorchAndItsIcon()
         {
-            var phone = Scanner();
+            var phone = NewPhone.Scanner();
             phone.Do("tap btn_Light");
             Assert.Contains("button btn_Light: <icon F137>", phone.Screen());
             Assert.Contains("torch on", phone.Screen());
@@ -54,7 +46,7 @@ namespace PatientenAuskunftApp.Tests
         [Fact]
         public void ManualCodeGetsItsDashesAndOkOnlyAtFullLength()
         {
-            var phone = Scanner();
+            var phone = NewPhone.Scanner();
             phone.Do("tap btn_EnterGuidManual");
             Assert.Contains("camera BarcodeScanView: stopped", phone.Screen());
             phone.Do("type DialogResultText ABC1233f2504e0");
@@ -77,7 +69,7 @@ namespace PatientenAuskunftApp.Tests
         [Fact]
         public void CancelGoesBackToScanning()
         {
-            var phone = Scanner();
+            var phone = NewPhone.Scanner();
             phone.Do("tap btn_EnterGuidManual");
             phone.Do("tap CancelButton");
             Assert.DoesNotContain("[popup]", phone.Screen());
