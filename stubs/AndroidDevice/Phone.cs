@@ -4,7 +4,6 @@
 // picked date, what the camera sees, pushes, back. What the app asks of the phone is shown too.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -107,10 +106,7 @@ namespace AndroidDevice
 
         static Type LauncherActivity()
         {
-            // The installed app: the assemblies beside the phone that build on the Android runtime.
-            return Directory.GetFiles(AppContext.BaseDirectory, "*.dll")
-                .Select(file => Assembly.LoadFrom(file))
-                .Where(assembly => assembly.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android"))
+            return DeviceHost.InstalledAssemblies
                 .SelectMany(assembly => assembly.GetTypes())
                 .First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
         }

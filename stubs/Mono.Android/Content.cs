@@ -106,7 +106,9 @@ namespace Android.Content
     {
         internal static readonly XNamespace Android = "http://schemas.android.com/apk/res/android";
 
-        static XDocument Document => XDocument.Load(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml"));
+        static readonly Lazy<XDocument> document = new Lazy<XDocument>(() => XDocument.Load(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")));
+
+        static XDocument Document => document.Value;
 
         public static string Package => (string)Document.Root.Attribute("package");
 

@@ -6,7 +6,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -133,35 +132,13 @@ namespace Android.Runtime
             DefineInterface("kotlin/jvm/functions/Function1");
 
             // The app's Java libraries, and the runtime's type registrations of its bindings.
-            foreach (var assembly in AppAssemblies())
+            foreach (var assembly in DeviceHost.InstalledAssemblies)
             {
                 foreach (var archive in assembly.GetTypes().Where(t => typeof(IJavaArchive).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface))
                     ((IJavaArchive)Activator.CreateInstance(archive)).Define(this);
                 assembly.GetType("Java.Interop.__TypeRegistrations")?.GetMethod("RegisterPackages", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(null, null);
             }
             return this;
-        }
-
-        /// <summary>The installed app: this runtime and the assemblies beside it that build on it.</summary>
-        static IEnumerable<Assembly> AppAssemblies()
-        {
-            yield return typeof(JavaVM).Assembly;
-            var loaded = AppDomain.CurrentDomain.GetAssemblies().GroupBy(a => a.GetName().Name).ToDictionary(g => g.Key, g => g.First());
-            foreach (var file in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
-            {
-                string name = Path.GetFileNameWithoutExtension(file);
-                Assembly assembly;
-                try
-                {
-                    assembly = loaded.TryGetValue(name, out var known) ? known : Assembly.LoadFrom(file);
-                }
-                catch (BadImageFormatException)
-                {
-                    continue;
-                }
-                if (assembly.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android"))
-                    yield return assembly;
-            }
         }
 
         // ---- classes ----
@@ -215,7 +192,7 @@ namespace Android.Runtime
                 if (boundTypes != null)
                     return boundTypes;
                 boundTypes = new Dictionary<string, Type>();
-                foreach (var type in AppAssemblies().SelectMany(a => a.GetTypes()))
+                foreach (var type in DeviceHost.InstalledAssemblies.SelectMany(a => a.GetTypes()))
                 {
                     var register = type.GetCustomAttribute<RegisterAttribute>(false);
                     if (register == null || register.Name.Contains("."))

@@ -135,12 +135,17 @@ namespace Solnetra.JavaSide
             return shown.Skip(start).Take(limit > 0 ? limit : int.MaxValue).Cast<object>().ToList();
         }
 
-        Dictionary<string, int> Counts() => new Dictionary<string, int>
+        Dictionary<string, int> Counts()
         {
-            ["messages"] = Shown.Count,
-            ["unread"] = Shown.Count(m => (int)((JavaObject)m["status"])["code"] < (int)ValueOf(Status, "READ")["code"]),
-            ["noAction"] = Shown.Count(m => !(bool)m["actionPerformed"])
-        };
+            var shown = Shown;
+            int read = (int)ValueOf(Status, "READ")["code"];
+            return new Dictionary<string, int>
+            {
+                ["messages"] = shown.Count,
+                ["unread"] = shown.Count(m => (int)((JavaObject)m["status"])["code"] < read),
+                ["noAction"] = shown.Count(m => !(bool)m["actionPerformed"])
+            };
+        }
 
         /// <summary>Changes the messages with these codes; observers hear of each count that changed.</summary>
         void Change(IEnumerable<string> codes, Action<JavaObject> change)
