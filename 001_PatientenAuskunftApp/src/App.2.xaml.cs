@@ -20,7 +20,7 @@ namespace PatientenAuskunftApp
                 }
                 else
                 {
-                    MainPage = new ScannerPage();
+                    MainPage = new Controls.TransparentNavigationPage(new ScannerPage());
                 }
             }
             catch (Exception e) { }

@@ -128,7 +128,10 @@ namespace Android.Runtime
             DefineClass("android/widget/ImageView", "android/view/View");
             DefineClass("androidx/fragment/app/Fragment");
             DefineClass("androidx/recyclerview/widget/RecyclerView$ViewHolder");
-            DefineClass("com/bumptech/glide/RequestBuilder");
+            // Glide's request builder keeps the options applied to it; into hands the view what it loads.
+            DefineClass("com/bumptech/glide/RequestBuilder")
+                .Method("apply.(Lcom/bumptech/glide/request/BaseRequestOptions;)Lcom/bumptech/glide/RequestBuilder;", (self, args) => { self["options"] = args[0]; return self; })
+                .Method("into.(Landroid/widget/ImageView;)Lcom/bumptech/glide/request/target/ViewTarget;", (self, args) => { ((JavaObject)args[0])["drawable"] = self["model"]; return null; });
             DefineInterface("kotlin/jvm/functions/Function1");
 
             // The app's Java libraries, and the runtime's type registrations of its bindings.

@@ -340,8 +340,16 @@ namespace Solnetra.JavaSide
 
         void DefineUtils()
         {
+            var circleCrop = vm.New("java/lang/Object", "()V");
+            circleCrop["transformation"] = "circleCrop";
             vm.DefineClass("com/solnetra/inbox/ui/utils/GlideUtils")
-                .Constructor("()V", (self, args) => null);
+                .Constructor("()V", (self, args) => null)
+                .Static("getCircleCropRequestOptions.()Ljava/lang/Object;", (self, args) => circleCrop)
+                .Static("applyInto.(Lcom/bumptech/glide/RequestBuilder;Landroid/widget/ImageView;)V", (self, args) =>
+                {
+                    var builder = vm.Invoke(args[0], "apply", "(Lcom/bumptech/glide/request/BaseRequestOptions;)Lcom/bumptech/glide/RequestBuilder;", circleCrop);
+                    return vm.Invoke(builder, "into", "(Landroid/widget/ImageView;)Lcom/bumptech/glide/request/target/ViewTarget;", args[1]);
+                });
             vm.DefineClass("com/solnetra/inbox/ui/utils/DateExtensionKt")
                 .Static("parseToString.(Ljava/util/Date;)Ljava/lang/String;", (self, args) =>
                     args[0] == null ? null : DateTimeOffset.FromUnixTimeMilliseconds((long)((JavaObject)args[0])["time"]).UtcDateTime.ToString("dd.MM.yyyy HH:mm"));

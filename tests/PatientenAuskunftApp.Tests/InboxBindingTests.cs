@@ -100,6 +100,7 @@ namespace PatientenAuskunftApp.Tests
             plugin.Init();
             Assert.Empty(plugin.GetPrefsMigrationSchemes(null));
             Assert.Equal("01.01.1970 00:00", DateExtensionKt.ParseToString(new Java.Util.Date(0)));
+            Assert.NotNull(GlideUtils.CircleCropRequestOptions);
             Assert.Equal("kaputt", new InboxEvent.FailedLoading(new Java.Lang.Throwable("kaputt")).Error.Message);
 
             // The repository answers through the Kotlin callback it was given.

@@ -35,7 +35,10 @@ namespace PatientenAuskunftApp.Tests
         {
             var phone = NewPhone.Install(out _);
             phone.Start("Ihr Befund liegt vor");
-            Assert.StartsWith("[screen] ScannerPage", phone.Screen());
+            Assert.StartsWith("[screen] TransparentNavigationPage > ScannerPage", phone.Screen());
+
+            phone.Do("camera ABC123-3f2504e0-4f89-11d3-9a0c-0305e82c3301");
+            Assert.StartsWith("[screen] TransparentNavigationPage > ValidationPage", phone.Screen());
         }
     }
 }
