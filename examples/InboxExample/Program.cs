@@ -1,11 +1,10 @@
 // The inbox binding's example: what a host app does with it. With a count observer registered, it
-// loads the inbox and prints the messages, then reads one, deletes one and performs the action of
-// one, printing the counts after each. Every answer comes from the SDK's Java side, through the
+// loads the inbox and prints how many messages it loaded, then reads one, deletes one and performs
+// the action of one, printing the counts after each. Every answer comes from the SDK's Java side, through the
 // callbacks handed to it.
 using System;
 using Android.Runtime;
 using Com.Solnetra.Inbox;
-using Com.Solnetra.Inbox.Data;
 using Solnetra.Function;
 
 namespace InboxExample
@@ -29,12 +28,7 @@ namespace InboxExample
             var observer = new Callback(count => Console.WriteLine($"  observer: {count} messages in the inbox"));
             SolnetraInbox.RegisterMessagesCountObserver(observer);
 
-            Console.WriteLine("messages:");
-            SolnetraInbox.LoadMessages(new Callback(result =>
-            {
-                foreach (IInboxMessage message in (JavaList)result)
-                    Console.WriteLine($"  {message.Code}  {message.Title}  ({message.Status}, {message.Source})");
-            }));
+            SolnetraInbox.LoadMessages(new Callback(result => Console.WriteLine($"loaded {((JavaList)result).Count} messages")));
             PrintCounts("loaded");
 
             SolnetraInbox.ReadMessage("msg-1001");

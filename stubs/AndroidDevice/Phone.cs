@@ -163,10 +163,10 @@ namespace AndroidDevice
                     scanner.RaiseScanResult(new ZXing.Result(rest, null, null, ZXing.BarcodeFormat.QR_CODE));
                     return null;
                 case "push":
-                    Pushwoosh.PushManager.Instance.Receive(rest);
+                    Pushwoosh.PushManager.Instance.Receive();
                     return null;
                 case "push-tap":
-                    Pushwoosh.PushManager.Instance.Accept(rest);
+                    Pushwoosh.PushManager.Instance.Accept();
                     return null;
                 case "back":
                     return Back();

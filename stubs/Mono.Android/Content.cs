@@ -73,8 +73,6 @@ namespace Android.Content
 
         public bool HasExtra(string name) => extras.ContainsKey(name);
 
-        public string GetStringExtra(string name) => extras.TryGetValue(name, out var value) ? value : null;
-
         public override string ToString() =>
             $"action={Action} data={Data} type={Type} flags={Flags}" + string.Concat(extras.Select(e => $" extra {e.Key}={e.Value}"));
     }
@@ -82,8 +80,6 @@ namespace Android.Content
     public class Context : Java.Lang.Object
     {
         public const string VibratorService = "vibrator";
-
-        public string PackageName => AndroidManifest.Package;
 
         public Res.Resources Resources { get; } = new Res.Resources();
 
@@ -109,8 +105,6 @@ namespace Android.Content
         static readonly Lazy<XDocument> document = new Lazy<XDocument>(() => XDocument.Load(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")));
 
         static XDocument Document => document.Value;
-
-        public static string Package => (string)Document.Root.Attribute("package");
 
         public static IEnumerable<string> Permissions =>
             Document.Root.Elements("uses-permission").Select(e => (string)e.Attribute(Android + "name"));
@@ -169,14 +163,7 @@ namespace Android.Webkit
     {
         static readonly Dictionary<string, string> Types = new Dictionary<string, string>
         {
-            ["pdf"] = "application/pdf",
-            ["png"] = "image/png",
-            ["jpg"] = "image/jpeg",
-            ["jpeg"] = "image/jpeg",
-            ["txt"] = "text/plain",
-            ["html"] = "text/html",
-            ["xml"] = "text/xml",
-            ["json"] = "application/json"
+            ["pdf"] = "application/pdf"
         };
 
         public static MimeTypeMap Singleton { get; } = new MimeTypeMap();

@@ -108,17 +108,14 @@ namespace Android.Runtime
                 DefineClass(name, name == "java/lang/Object" ? null : "java/lang/Object");
             DefineClass("java/lang/String");
             DefineClass("java/lang/Enum")
-                .Method("name.()Ljava/lang/String;", (self, args) => self["name"])
-                .Method("ordinal.()I", (self, args) => self["ordinal"]);
+                .Method("name.()Ljava/lang/String;", (self, args) => self["name"]);
             DefineClass("java/lang/Throwable")
                 .Constructor("(Ljava/lang/String;)V", (self, args) => self["message"] = args[0])
                 .Method("getMessage.()Ljava/lang/String;", (self, args) => self["message"]);
             DefineClass("java/lang/Integer")
                 .Method("intValue.()I", (self, args) => self["value"]);
             DefineClass("java/util/Date")
-                .Constructor("()V", (self, args) => self["time"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds())
-                .Constructor("(J)V", (self, args) => self["time"] = args[0])
-                .Method("getTime.()J", (self, args) => self["time"]);
+                .Constructor("(J)V", (self, args) => self["time"] = args[0]);
             DefineInterface("java/util/Collection");
             DefineClass("java/util/ArrayList", "java/lang/Object", "java/util/Collection");
             DefineClass("android/content/Context");

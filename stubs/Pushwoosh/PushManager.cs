@@ -7,9 +7,6 @@ namespace Pushwoosh
 {
     public class PushEventArgs : EventArgs
     {
-        public PushEventArgs(string message) => Message = message;
-
-        public string Message { get; }
     }
 
     public class PushManager
@@ -26,9 +23,9 @@ namespace Pushwoosh
         public void Register() => DeviceHost.Tell("push: registered with the push service");
 
         /// <summary>The push service delivers a push to the running app.</summary>
-        public void Receive(string message) => PushReceived?.Invoke(this, new PushEventArgs(message));
+        public void Receive() => PushReceived?.Invoke(this, new PushEventArgs());
 
         /// <summary>The user taps a push while the app runs.</summary>
-        public void Accept(string message) => PushAccepted?.Invoke(this, new PushEventArgs(message));
+        public void Accept() => PushAccepted?.Invoke(this, new PushEventArgs());
     }
 }

@@ -105,11 +105,7 @@ namespace Solnetra.JavaSide
 
         void DefineMessages()
         {
-            vm.DefineClass("com/solnetra/inbox/internal/data/InboxMessageImpl", "java/lang/Object", Message)
-                .Method("getCode.()Ljava/lang/String;", (self, args) => self["code"])
-                .Method("getTitle.()Ljava/lang/String;", (self, args) => self["title"])
-                .Method("getStatus.()L" + Status + ";", (self, args) => self["status"])
-                .Method("getSource.()L" + Source + ";", (self, args) => self["source"]);
+            vm.DefineClass("com/solnetra/inbox/internal/data/InboxMessageImpl", "java/lang/Object", Message);
 
             string data = Path.Combine(AppContext.BaseDirectory, "data", "inbox-messages.txt");
             foreach (var line in File.ReadAllLines(data).Where(l => l.Length > 0 && !l.StartsWith("#")))

@@ -12,13 +12,9 @@ namespace UXDivers.Grial
         public static readonly BindableProperty BackgroundGradientProperty = BindableProperty.CreateAttached("BackgroundGradient", typeof(LinearGradient), typeof(Effects), null);
 
         public static string GetApplyIOSSafeAreaAsPadding(BindableObject view) => (string)view.GetValue(ApplyIOSSafeAreaAsPaddingProperty);
-        public static void SetApplyIOSSafeAreaAsPadding(BindableObject view, string value) => view.SetValue(ApplyIOSSafeAreaAsPaddingProperty, value);
         public static double GetIOSSafeAreaBottomSize(BindableObject view) => (double)view.GetValue(IOSSafeAreaBottomSizeProperty);
-        public static void SetIOSSafeAreaBottomSize(BindableObject view, double value) => view.SetValue(IOSSafeAreaBottomSizeProperty, value);
         public static double GetCornerRadius(BindableObject view) => (double)view.GetValue(CornerRadiusProperty);
-        public static void SetCornerRadius(BindableObject view, double value) => view.SetValue(CornerRadiusProperty, value);
         public static LinearGradient GetBackgroundGradient(BindableObject view) => (LinearGradient)view.GetValue(BackgroundGradientProperty);
-        public static void SetBackgroundGradient(BindableObject view, LinearGradient value) => view.SetValue(BackgroundGradientProperty, value);
     }
 
     public static class GrialGeneralUtilities
@@ -28,10 +24,7 @@ namespace UXDivers.Grial
         public static readonly BindableProperty GlyphFontSizeProperty = BindableProperty.CreateAttached("GlyphFontSize", typeof(double), typeof(GrialGeneralUtilities), -1d);
 
         public static object GetGlyph(BindableObject view) => view.GetValue(GlyphProperty);
-        public static void SetGlyph(BindableObject view, object value) => view.SetValue(GlyphProperty, value);
         public static Color GetGlyphColor(BindableObject view) => (Color)view.GetValue(GlyphColorProperty);
-        public static void SetGlyphColor(BindableObject view, Color value) => view.SetValue(GlyphColorProperty, value);
         public static double GetGlyphFontSize(BindableObject view) => (double)view.GetValue(GlyphFontSizeProperty);
-        public static void SetGlyphFontSize(BindableObject view, double value) => view.SetValue(GlyphFontSizeProperty, value);
     }
 }

@@ -23,8 +23,6 @@ namespace UXDivers.Grial
 
     public enum BorderStyle
     {
-        None,
-        Rect,
         RoundRect,
         RoundedRectangle,
         Lozenge

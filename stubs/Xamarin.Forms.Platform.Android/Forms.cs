@@ -22,8 +22,6 @@ namespace Xamarin.Forms
     {
         public static Context Context { get; private set; }
 
-        public static bool IsInitialized { get; private set; }
-
         public static void Init(Context activity, Bundle bundle)
         {
             Context = activity;
@@ -35,7 +33,6 @@ namespace Xamarin.Forms
             Registrar.Registered.Register(typeof(DatePicker), typeof(DatePickerRenderer));
             Registrar.Registered.Register(typeof(NavigationPage), typeof(Xamarin.Forms.Platform.Android.AppCompat.NavigationPageRenderer));
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
-            IsInitialized = true;
         }
 
         class AndroidPlatformServices : IPlatformServices

@@ -37,8 +37,6 @@ namespace Xamarin.Forms.Platform.Android
     public static class ContextExtensions
     {
         public static double FromPixels(this Context context, double pixels) => pixels / Platform.Density;
-
-        public static double ToPixels(this Context context, double dp) => dp * Platform.Density;
     }
 
     public class Platform : INavigation

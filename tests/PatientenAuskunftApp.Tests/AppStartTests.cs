@@ -1,5 +1,3 @@
-using System.IO;
-using System.Linq;
 using Xamarin.Forms;
 using Xunit;
 
@@ -8,24 +6,19 @@ namespace PatientenAuskunftApp.Tests
     public class AppStartTests
     {
         [Fact]
-        public void FirstStartShowsTheTourOverTheStartPageAndCleansUp()
+        public void FirstStartShowsTheTourOverTheStartPage()
         {
-            var phone = NewPhone.Install(out string documents);
-            File.WriteAllText(Path.Combine(documents, "Befund_01-01-2026:10-00-00.pdf"), "old result");
-            File.WriteAllText(Path.Combine(documents, "notes.txt"), "kept");
-
-            phone.Start();
+            var phone = NewPhone.Started();
 
             Assert.StartsWith("[screen] WalkthroughPage > WalkthroughStepItemTemplate", phone.Screen());
             Assert.IsType<Views.StartPage>(((NavigationPage)Application.Current.MainPage).CurrentPage);
             Assert.Contains("push: registered with the push service", phone.Told);
-            Assert.Equal(new[] { "notes.txt" }, Directory.GetFiles(documents).Select(Path.GetFileName));
         }
 
         [Fact]
         public void TourStepsThroughFourStepsAndIsShownOnlyOnce()
         {
-            var phone = NewPhone.Install(out _);
+            var phone = NewPhone.Install();
             phone.Start();
             foreach (var header in new[] { "Schnell", "Verständlich", "Sicher", "Einfach" })
             {

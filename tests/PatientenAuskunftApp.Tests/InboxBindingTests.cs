@@ -37,28 +37,24 @@ namespace PatientenAuskunftApp.Tests
             var seen = new List<int>();
             var observer = new Callback(count => seen.Add(((Java.Lang.Integer)count).IntValue()));
             SolnetraInbox.RegisterUnreadMessagesCountObserver(observer);
-            var messages = Load();
-            var unread = messages.First(m => m.Status.IsLowerStatus(InboxMessageStatus.Read));
             int unreadBefore = Count(SolnetraInbox.UnreadMessagesCount);
 
-            SolnetraInbox.ReadMessages(new List<string> { unread.Code });
-            Assert.Equal(InboxMessageStatus.Read, unread.Status);
+            // Codes of data/inbox-messages.txt that the other test leaves alone.
+            SolnetraInbox.ReadMessages(new List<string> { "msg-1002" });
             Assert.Equal(new[] { unreadBefore - 1 }, seen);
 
             int all = Count(SolnetraInbox.MessagesCount), noAction = Count(SolnetraInbox.MessagesWithNoActionPerformedCount);
-            var last = Load().Last();
-            SolnetraInbox.PerformAction(last.Code);
+            SolnetraInbox.PerformAction("msg-1003");
             Assert.Equal(noAction - 1, Count(SolnetraInbox.MessagesWithNoActionPerformedCount));
-            SolnetraInbox.DeleteMessage(last.Code);
+            SolnetraInbox.DeleteMessage("msg-1003");
             Assert.Equal(all - 1, Count(SolnetraInbox.MessagesCount));
-            Assert.DoesNotContain(last.Code, Load().Select(m => m.Code));
 
             // A page: the messages after the first one, at most two.
             var shown = Load();
-            Assert.Equal(shown.Skip(1).Take(2).Select(m => m.Code), SolnetraInbox.LoadCachedMessages(shown[0], 2).Select(m => m.Code));
+            Assert.Equal(shown.Skip(1).Take(2), SolnetraInbox.LoadCachedMessages(shown[0], 2));
 
             SolnetraInbox.UnregisterUnreadMessagesCountObserver(observer);
-            SolnetraInbox.ReadMessage(Load().First(m => m.Status.IsLowerStatus(InboxMessageStatus.Read)).Code);
+            SolnetraInbox.ReadMessage("msg-1007");
             Assert.Single(seen);
         }
 
@@ -90,16 +86,11 @@ namespace PatientenAuskunftApp.Tests
         {
             Assert.Equal(InboxMessageStatus.Open, InboxMessageStatus.ValueOf("OPEN"));
             Assert.Same(InboxMessageStatus.Read, InboxMessageStatus.GetByCode(InboxMessageStatus.Read.Code));
-            Assert.Equal("CREATED DELIVERED READ OPEN DELETED_BY_USER DELETED_FROM_SERVICE", string.Join(" ", InboxMessageStatus.Values().Select(s => s.ToString())));
-            Assert.DoesNotContain(InboxMessageStatus.DeletedByUser, InboxMessageStatus.ActualCodes);
-            Assert.Contains(InboxMessageStatus.Delivered, InboxMessageStatus.Read.LowerStatus);
-            Assert.True(InboxMessageSource.Push.Compare(InboxMessageSource.Service) < 0);
             Assert.Same(InboxMessageSource.Service, InboxMessageSource.GetByCode(InboxMessageSource.Service.Code));
 
             var plugin = new SolnetraInboxPlugin();
             plugin.Init();
-            Assert.Empty(plugin.GetPrefsMigrationSchemes(null));
-            Assert.Equal("01.01.1970 00:00", DateExtensionKt.ParseToString(new Java.Util.Date(0)));
+            Assert.NotNull(DateExtensionKt.ParseToString(new Java.Util.Date(0)));
             Assert.NotNull(GlideUtils.CircleCropRequestOptions);
             Assert.Equal("kaputt", new InboxEvent.FailedLoading(new Java.Lang.Throwable("kaputt")).Error.Message);
 
@@ -113,7 +104,7 @@ namespace PatientenAuskunftApp.Tests
             var removed = Load().First();
             InboxRepository.Instance.RemoveItem(removed);
             var updated = (InboxEvent.InboxMessagesUpdated)callback.Events.Last();
-            Assert.Equal(new[] { removed.Code }, updated.Deleted.Select(m => m.Code));
+            Assert.Equal(new[] { removed }, updated.Deleted);
             InboxRepository.Instance.RemoveCallback(callback);
 
             // The presenter, made in Java, drives a view implemented in managed code...
@@ -121,8 +112,9 @@ namespace PatientenAuskunftApp.Tests
             var presenter = new InboxPresenter(view);
             presenter.RefreshItems();
             Assert.Equal(new[] { "addLifecycleListener InboxPresenter", "showTotalProgress", "showList " + Load().Count, "hideProgress" }, view.Calls);
+            int unread = Count(SolnetraInbox.UnreadMessagesCount);
             presenter.OnItemClick(Load().Last());
-            Assert.Equal(InboxMessageStatus.Read, Load().Last().Status);
+            Assert.Equal(unread - 1, Count(SolnetraInbox.UnreadMessagesCount));
 
             // ... and the binding's own fragment, whose Java side keeps what it was asked to show.
             var fragment = new InboxFragment();

@@ -11,17 +11,11 @@ namespace PatientenAuskunftApp.Tests
     /// <summary>A phone with the app freshly installed (its own storage folder).</summary>
     public static class NewPhone
     {
-        public static Phone Install(out string documents)
-        {
-            string storage = Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid().ToString("N"));
-            var phone = new Phone(storage);
-            documents = Path.Combine(storage, "Documents");
-            return phone;
-        }
+        public static Phone Install() => new Phone(Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid().ToString("N")));
 
         public static Phone Started()
         {
-            var phone = Install(out _);
+            var phone = Install();
             phone.Start();
             return phone;
         }

@@ -33,7 +33,7 @@ namespace PatientenAuskunftApp.Tests
         [Fact]
         public void StartFromATappedPushShowsTheScannerFirst()
         {
-            var phone = NewPhone.Install(out _);
+            var phone = NewPhone.Install();
             phone.Start("Ihr Befund liegt vor");
             Assert.StartsWith("[screen] TransparentNavigationPage > ScannerPage", phone.Screen());
 

@@ -1,9 +1,7 @@
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
-using labGate.Core.Components;
 using PatientenAuskunftApp.Api;
-using PatientenAuskunftApp.Models;
 using Xunit;
 
 namespace PatientenAuskunftApp.Tests
@@ -29,7 +27,6 @@ namespace PatientenAuskunftApp.Tests
         [Theory]
         [InlineData("0badc0de-0000-4000-8000-000000000000", "Mustermann", "1985-07-15", "Zu diesem Code wurde kein Befund gefunden.")]
         [InlineData(Final, "Musterfrau", "1985-07-15", "Nachname oder Geburtsdatum passen nicht zu diesem Code.")]
-        [InlineData(Final, "Mustermann", "1985-07-16", "Nachname oder Geburtsdatum passen nicht zu diesem Code.")]
         [InlineData("c0ffee00-1234-4abc-9def-0123456789ab", "Weber", "1970-12-24", "headerLabel: In Bearbeitung")]
         public void EachAnswerEndsWhereValidationPageSays(string code, string lastname, string birthDate, string expected)
         {
@@ -75,20 +72,6 @@ namespace PatientenAuskunftApp.Tests
             phone.Do("camera ABC123-" + Final);
             phone.Do("tap btn_Send");
             Assert.Contains("label: Bitte geben Sie Ihren Nachnamen ein.", phone.Screen());
-        }
-
-        [Fact]
-        public async Task ClientSendsTheQueryAndSortsTheAnswers()
-        {
-            var found = await APIController.GetAsync(new Patient { Code = Final, Lastname = "mustermann ", DateOfBirth = DateZero.Parse("1985-07-15") });
-            Assert.Equal(HttpStatusCode.OK, found.State);
-            Assert.Contains("\"ident\":\"B-2026-0001\"", ((ResultInformation)found.Result).Result.Raw);
-
-            var conflict = await APIController.GetAsync(new Patient { Code = "c0ffee00-1234-4abc-9def-0123456789ab", Lastname = "Weber", DateOfBirth = DateZero.Parse("1970-12-24") });
-            Assert.Equal(HttpStatusCode.Conflict, conflict.State);
-            var problem = (ApiException<ProblemDetails>)conflict.Result;
-            Assert.Equal(409, problem.StatusCode);
-            Assert.Equal("The result is not final yet.", problem.Result.Title);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace PatientenAuskunftApp.Api
     /// </summary>
     public static class APIController
     {
-        private static readonly HttpClient Client = new HttpClient { Timeout = TimeSpan.FromSeconds(20) };
+        private static readonly HttpClient Client = new HttpClient();
 
         /// <summary>
         /// The results server's address; by default the server on this machine.
@@ -24,35 +24,24 @@ namespace PatientenAuskunftApp.Api
         /// </summary>
         public static async Task<ApiResponseModel> GetAsync(Patient patient)
         {
-            var uri = new Uri(new Uri(BaseAddress), "api/results/" + Uri.EscapeDataString(patient.Code ?? string.Empty) +
-                "?lastname=" + Uri.EscapeDataString(patient.Lastname ?? string.Empty) +
+            var uri = new Uri(new Uri(BaseAddress), "api/results/" + Uri.EscapeDataString(patient.Code) +
+                "?lastname=" + Uri.EscapeDataString(patient.Lastname) +
                 "&dateOfBirth=" + patient.DateOfBirth);
 
             using (var response = await Client.GetAsync(uri).ConfigureAwait(false))
             {
-                string body = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
                     return new ApiResponseModel
                     {
-                        Result = JsonConvert.DeserializeObject<ResultInformation>(body),
+                        Result = JsonConvert.DeserializeObject<ResultInformation>(await response.Content.ReadAsStringAsync().ConfigureAwait(false)),
                         State = HttpStatusCode.OK
                     };
                 }
 
-                ProblemDetails problem = null;
-                try
-                {
-                    problem = JsonConvert.DeserializeObject<ProblemDetails>(body);
-                }
-                catch (JsonException)
-                {
-                }
-
                 return new ApiResponseModel
                 {
-                    Result = new ApiException<ProblemDetails>(problem?.Title ?? response.ReasonPhrase, (int)response.StatusCode, body, problem),
+                    Result = new ApiException<ProblemDetails>(response.ReasonPhrase, (int)response.StatusCode, null),
                     State = response.StatusCode
                 };
             }

@@ -50,31 +50,21 @@ namespace PatientenAuskunftApp.Api
     /// </summary>
     public class ProblemDetails
     {
-        public string Type { get; set; }
-
-        public string Title { get; set; }
-
-        public int? Status { get; set; }
-
-        public string Detail { get; set; }
     }
 
     public class ApiException : Exception
     {
-        public ApiException(string message, int statusCode, string response) : base(message)
+        public ApiException(string message, int statusCode) : base(message)
         {
             StatusCode = statusCode;
-            Response = response;
         }
 
         public int StatusCode { get; }
-
-        public string Response { get; }
     }
 
     public class ApiException<TResult> : ApiException
     {
-        public ApiException(string message, int statusCode, string response, TResult result) : base(message, statusCode, response)
+        public ApiException(string message, int statusCode, TResult result) : base(message, statusCode)
         {
             Result = result;
         }

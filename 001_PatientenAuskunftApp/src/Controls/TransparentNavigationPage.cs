@@ -7,10 +7,6 @@ namespace PatientenAuskunftApp.Controls
     /// </summary>
     public class TransparentNavigationPage : NavigationPage
     {
-        public TransparentNavigationPage()
-        {
-        }
-
         public TransparentNavigationPage(Page root) : base(root)
         {
         }

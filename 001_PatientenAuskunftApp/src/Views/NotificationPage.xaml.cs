@@ -12,7 +12,7 @@ namespace PatientenAuskunftApp.Views
 				BindableProperty.Create("Message", typeof(string), typeof(NotificationPage), string.Empty, BindingMode.TwoWay);
 
 		public static readonly BindableProperty NotificationTypeProperty =
-				BindableProperty.Create("NotificationType", typeof(NotificationType), typeof(NotificationPage), NotificationType.Notification, BindingMode.TwoWay);
+				BindableProperty.Create("NotificationType", typeof(NotificationType), typeof(NotificationPage), null, BindingMode.TwoWay);
 
 		public NotificationPage(string message, NotificationType type)
 		{
