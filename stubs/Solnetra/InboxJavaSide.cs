@@ -113,9 +113,7 @@ namespace Solnetra.JavaSide
                 string[] fields = line.Split('|');
                 var message = vm.New("com/solnetra/inbox/internal/data/InboxMessageImpl", "()V");
                 message["code"] = fields[0];
-                message["title"] = fields[1];
                 message["status"] = ValueOf(Status, fields[2]);
-                message["source"] = ValueOf(Source, fields[3]);
                 message["actionPerformed"] = false;
                 messages.Add(message);
             }
