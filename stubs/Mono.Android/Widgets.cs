@@ -100,11 +100,13 @@ namespace Android.Widget
 
         public Graphics.Color? TextColor { get; private set; }
 
-        public ImeAction ImeAction { get; private set; }
+        public ImeAction ImeOptions { get; set; }
+
+        public ImeAction ImeActionId { get; private set; }
 
         public void SetTextColor(Graphics.Color color) => TextColor = color;
 
-        public void SetImeActionLabel(string label, ImeAction actionId) => ImeAction = actionId;
+        public void SetImeActionLabel(string label, ImeAction actionId) => ImeActionId = actionId;
     }
 
     public class EditText : TextView

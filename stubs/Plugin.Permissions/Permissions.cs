@@ -1,5 +1,5 @@
 // Stand-in for Plugin.Permissions on Android: a permission is checked and asked of the phone
-// through the current activity, and the phone answers at once.
+// through the current activity, and the phone's user answers on a later turn of the main loop.
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -41,7 +41,13 @@ namespace Plugin.Permissions
             var results = new Dictionary<Permission, PermissionStatus>();
             foreach (var permission in permissions)
             {
-                Platform.CurrentActivity.RequestPermissions(AndroidNames(permission), 0);
+                var answered = new TaskCompletionSource<bool>();
+                new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
+                {
+                    Platform.CurrentActivity.RequestPermissions(AndroidNames(permission), 0);
+                    answered.SetResult(true);
+                });
+                await answered.Task;
                 results[permission] = await CheckPermissionStatusAsync(permission);
             }
             return results;

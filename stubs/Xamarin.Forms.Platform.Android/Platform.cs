@@ -88,7 +88,11 @@ namespace Xamarin.Forms.Platform.Android
         static void CreateRenderers(Element element)
         {
             if (element is VisualElement visual)
+            {
+                // On the platform, as each element is once it has its renderer, so pages lay it out.
+                visual.IsPlatformEnabled = true;
                 GetRenderer(visual);
+            }
             foreach (var child in ((IElementController)element).LogicalChildren.ToList())
                 CreateRenderers(child);
         }

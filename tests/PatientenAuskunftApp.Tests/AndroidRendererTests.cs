@@ -17,6 +17,9 @@ namespace PatientenAuskunftApp.Tests
             phone.Do("date 1990-03-02");
 
             Assert.Contains("date picker dp_datePicker: Freitag, 2. März 1990 [colour #FF000000]", phone.Screen());
+            // Opening the dialog again keeps the picked date.
+            phone.Do("tap dp_datePicker");
+            Assert.Contains("date picker dp_datePicker: Freitag, 2. März 1990", phone.Screen());
         }
 
         [Fact]

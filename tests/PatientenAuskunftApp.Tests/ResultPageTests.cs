@@ -26,9 +26,12 @@ namespace PatientenAuskunftApp.Tests
             string documents = Path.Combine(Android.Runtime.DeviceHost.StorageFolder, "Documents");
             string pdf = Directory.GetFiles(documents, "Befund_*.pdf").Single();
             Assert.StartsWith("%PDF-", File.ReadAllText(pdf));
-            Assert.Contains("permission asked: android.permission.WRITE_EXTERNAL_STORAGE -> granted", phone.Told);
-            Assert.Contains(phone.Told, told => told.StartsWith("intent: action=android.intent.action.VIEW data=content://com.telvenor.patientenauskunftapp.provider/documents/Befund_")
-                && told.Contains(".pdf type=application/pdf flags=GrantReadUriPermission"));
+            // The PDF is opened after the permission is answered.
+            var told = phone.Told.ToList();
+            int asked = told.IndexOf("permission asked: android.permission.WRITE_EXTERNAL_STORAGE -> granted");
+            int opened = told.FindIndex(t => t.StartsWith("intent: action=android.intent.action.VIEW data=content://com.telvenor.patientenauskunftapp.provider/documents/Befund_")
+                && t.Contains(".pdf type=application/pdf flags=GrantReadUriPermission"));
+            Assert.InRange(asked, 0, opened - 1);
 
             phone.Do("tap Share.png");
             Assert.Contains(phone.Told, told => told.StartsWith("intent: action=android.intent.action.SEND") && told.Contains("extra android.intent.extra.STREAM=" + pdf));

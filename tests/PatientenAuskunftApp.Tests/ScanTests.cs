@@ -49,6 +49,10 @@ namespace PatientenAuskunftApp.Tests
             var phone = NewPhone.Scanner();
             phone.Do("tap btn_EnterGuidManual");
             Assert.Contains("camera BarcodeScanView: stopped", phone.Screen());
+            // A dash typed by hand where one would be put in is kept with what came before it.
+            phone.Do("type DialogResultText ABC12-");
+            Assert.Contains("entry DialogResultText: ABC12-\n", phone.Screen());
+            phone.Do("backspace DialogResultText 6");
             phone.Do("type DialogResultText ABC1233f2504e0");
             Assert.Contains("entry DialogResultText: ABC123-3f2504e0-", phone.Screen());
             // Backspace over an inserted dash removes it, and it is not put back at once.

@@ -49,6 +49,8 @@ namespace PatientenAuskunftApp.Tests
             Assert.Contains("label: Schnell", phone.Screen());
 
             var carousel = page.FindByName<CarouselView.FormsPlugin.Abstractions.CarouselViewControl>("carousel");
+            // The page lays out its carousel over the screen.
+            Assert.Equal(new Rectangle(0, 0, 360, 640), OnMain(() => carousel.Bounds));
             OnMain(() => carousel.Position = 2);
             Assert.Equal(2, ((ViewModels.Onboarding.WalkthroughPageViewModel)page.BindingContext).CurrentStepIndex);
             Assert.Contains("label: Sicher", phone.Screen());

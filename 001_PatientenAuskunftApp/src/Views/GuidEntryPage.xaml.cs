@@ -70,10 +70,10 @@ namespace PatientenAuskunftApp.Views
                 case 25:
                 case 30:
 
-                    // Skipping the break leaves textDisplay empty, so a dash typed by hand at
-                    // these lengths clears the field.
+                    // A dash typed by hand at these lengths is kept as typed.
                     if (text[text.Length - 1] == '-')
                     {
+                        textDisplay = text;
                         break;
                     }
 

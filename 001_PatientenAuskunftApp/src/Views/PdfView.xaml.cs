@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using PatientenAuskunftApp.Interfaces;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
@@ -27,7 +28,7 @@ namespace PatientenAuskunftApp.Views
             var path = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) +
                        "/" +
                        Application.Current.Resources["PDFPrefix"]?.ToString() +
-                       DateTime.Now.ToString("dd-MM-yyyy:hh-mm-ss") + ".pdf";
+                       DateTime.Now.ToString("dd-MM-yyyy:HH-mm-ss") + ".pdf";
 
             // Check if the File exists
             if (!File.Exists(path))
@@ -44,9 +45,13 @@ namespace PatientenAuskunftApp.Views
             }
             else if (Device.RuntimePlatform == Device.Android)
             {
-                RequestPermission();
+                // The file is opened once the permission request has been answered.
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    await RequestPermission();
 
-                DependencyService.Get<IOpenPdf>().OpenFile(path);
+                    DependencyService.Get<IOpenPdf>().OpenFile(path);
+                });
             }
 
             // The full path is kept so sharing sends the same file that was written.
@@ -56,13 +61,13 @@ namespace PatientenAuskunftApp.Views
         /// <summary>
         /// Activate Permission for accessing local Storage
         /// </summary>
-        private static void RequestPermission()
+        private static async Task RequestPermission()
         {
             var status = CrossPermissions.Current.CheckPermissionStatusAsync(Permission.Storage).Result;
 
             if (status == PermissionStatus.Denied)
             {
-                CrossPermissions.Current.RequestPermissionsAsync(Permission.Storage);
+                await CrossPermissions.Current.RequestPermissionsAsync(Permission.Storage);
             }
         }
 

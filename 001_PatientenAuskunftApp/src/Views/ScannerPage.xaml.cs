@@ -61,7 +61,8 @@ namespace PatientenAuskunftApp.Views
 			}
 			catch (Exception) {
 				await ModalUtils.ShowError(AppResources.ScanError);
-				BarcodeScanView.IsScanning = false;
+				BarcodeScanView.IsScanning = true;
+				BarcodeScanView.IsAnalyzing = true;
 			}
 		}
 

@@ -65,8 +65,9 @@ namespace PatientenAuskunftApp.Views
 
         private void Dp_datePicker_Focused(object sender, FocusEventArgs e)
         {
-            // Every focus, not only the first, sets Date to this fixed value and replaces any date
-            // chosen before; the black text marks the field as filled.
+            // Only the first focus sets Date to this fixed value, so a date chosen later is kept;
+            // the black text marks the field as filled.
+            dp_datePicker.Focused -= Dp_datePicker_Focused;
             dp_datePicker.Date = new DateTime(1985, 7, 15);
             dp_datePicker.TextColor = Color.Black;
         }

@@ -110,6 +110,7 @@ namespace PatientenAuskunftApp.Droid.Renderers
 
             int inputResourceId = Resources.GetIdentifier("numberpicker_input", "id", "android");
             TextView inputSpinner = (TextView)spinner.FindViewById(inputResourceId);
+            inputSpinner.ImeOptions = imeOptions;
             inputSpinner.SetImeActionLabel("", imeOptions);
         }
     }

@@ -66,7 +66,7 @@ namespace PatientenAuskunftApp.Droid.Renderers
 
                 // Do not relayout any tool bar
                 if (!(child is Toolbar))
-                    child.Layout(0, 0, r, b);
+                    child.Layout(0, 0, r - l, b - t);
             }
         }
     }

@@ -21,6 +21,7 @@ namespace PatientenAuskunftApp.Views.Onboarding
 
         protected override void OnSizeAllocated(double width, double height)
         {
+            base.OnSizeAllocated(width, height);
             // Carousel takes 80% of the allocated height, e.g. 800 gives 640.
             this.carousel.HeightRequest = height * 0.8;
         }
