@@ -28,7 +28,11 @@ namespace PatientenAuskunftApp.Tests
 
             phone.Do("camera " + Valid);
             Assert.StartsWith("[screen] TransparentNavigationPage > ValidationPage", phone.Screen());
-            Assert.Equal(4, phone.Told.Skip(told).Count(t => t == "vibrate: 1000 ms"));
+            // Back on the scanner, codes are read again.
+            phone.Do("back");
+            phone.Do("camera " + Valid);
+            Assert.StartsWith("[screen] TransparentNavigationPage > ValidationPage", phone.Screen());
+            Assert.Equal(5, phone.Told.Skip(told).Count(t => t == "vibrate: 1000 ms"));
         }
 
         [Fact]

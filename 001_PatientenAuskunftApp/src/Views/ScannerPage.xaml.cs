@@ -30,6 +30,7 @@ namespace PatientenAuskunftApp.Views
 
 			BarcodeScanView.Options.AutoRotate = false;
 			BarcodeScanView.IsScanning = true;
+			BarcodeScanView.IsAnalyzing = true;
 		}
 
 		public async void Handle_OnScanResult(ZXing.Result result) {
