@@ -23,7 +23,7 @@ namespace PatientenAuskunftApp
                     MainPage = new Controls.TransparentNavigationPage(new ScannerPage());
                 }
             }
-            catch (Exception e) { }
+            catch (Exception) { }
         }
     }
 }

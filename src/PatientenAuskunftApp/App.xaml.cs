@@ -37,8 +37,7 @@ namespace PatientenAuskunftApp
 
         static Page GetMainPage()
         {
-            var page = new TransparentNavigationPage(new Views.StartPage());
-            return page;
+            return new TransparentNavigationPage(new Views.StartPage());
         }
 
         /// <summary>
@@ -70,7 +69,7 @@ namespace PatientenAuskunftApp
             {
                 DeleteDocuments();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 await ModalUtils.ShowError(AppResources.DeleteDocumentsError);
             }
@@ -80,14 +79,12 @@ namespace PatientenAuskunftApp
 
         void DeleteDocuments()
         {
-            FileInfo[] fileInfos;
             DirectoryInfo dirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments));
             // The "PDFPrefix" resource starts the search pattern for GetFiles, so it must be
             // present in the application resources or this lookup throws.
             if (dirInfo.GetFiles(Application.Current.Resources["PDFPrefix"].ToString() + "*").Any())
             {
-                fileInfos = dirInfo.GetFiles(Application.Current.Resources["PDFPrefix"].ToString() + "*");
-                foreach (var f in fileInfos)
+                foreach (var f in dirInfo.GetFiles(Application.Current.Resources["PDFPrefix"].ToString() + "*"))
                 {
                     File.Delete(f.FullName);
                 }

@@ -51,13 +51,10 @@ namespace PatientenAuskunftApp.Droid.Renderers
 
             CustomNavigationPage.IgnoreLayoutChange = false;
 
-            // Get the full static height in device-independent pixels
-            var height = (b - t);
-
             // The container covers the renderer's full size starting at (0, 0), not the area below
             // the status bar. Pixels become device-independent units: 1080 px at density 3 gives
             // 360.
-            PageController.ContainerArea = new Xamarin.Forms.Rectangle(0, 0, Context.FromPixels(r - l), Context.FromPixels(height));
+            PageController.ContainerArea = new Xamarin.Forms.Rectangle(0, 0, Context.FromPixels(r - l), Context.FromPixels(b - t));
             // Every child except the toolbar is stretched to the full bounds, so page content
             // starts at the top under the status bar.
             for (var i = 0; i < ChildCount; i++)

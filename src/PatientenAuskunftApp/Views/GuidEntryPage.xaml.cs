@@ -23,7 +23,7 @@ namespace PatientenAuskunftApp.Views
             ConfirmButton.Text = Ok;
             CancelButton.Text = Cancel;
 
-            DialogResultText.TextChanged += (sender, e) => OnTextChanged(sender, e);
+            DialogResultText.TextChanged += OnTextChanged;
             DialogResultText.Focus();
             ConfirmButton.IsEnabled = false;
         }

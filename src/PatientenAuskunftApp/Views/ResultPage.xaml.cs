@@ -11,7 +11,7 @@ namespace PatientenAuskunftApp.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ResultPage
     {
-        private Result _result { get; }
+        private readonly Result _result;
               
 
         public ResultPage(Result result = null)

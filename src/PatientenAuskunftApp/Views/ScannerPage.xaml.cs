@@ -39,10 +39,9 @@ namespace PatientenAuskunftApp.Views
 				// code turns analysis back on.
 				BarcodeScanView.IsAnalyzing = false;
 
-				TimeSpan vibrationTime = new TimeSpan(0, 0, 1);
 				// Vibration failure is ignored so it cannot block handling of the code.
 				try {
-					Xamarin.Essentials.Vibration.Vibrate(vibrationTime);
+					Xamarin.Essentials.Vibration.Vibrate(TimeSpan.FromSeconds(1));
 				} catch (Exception) {
 				}
 
@@ -100,11 +99,9 @@ namespace PatientenAuskunftApp.Views
 
 			BarcodeScanView.IsScanning = false;
 			BarcodeScanView.IsAnalyzing = false;
-			var action = new Action(async () => {
+			Device.BeginInvokeOnMainThread(async () => {
 				await Navigation.PushAsync(new ValidationPage(guid));
 			});
-
-			Device.BeginInvokeOnMainThread(action);
 		}
 
 		protected override void OnDisappearing() {

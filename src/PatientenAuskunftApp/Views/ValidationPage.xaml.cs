@@ -114,7 +114,6 @@ namespace PatientenAuskunftApp.Views
         private async void Btn_SendClicked(object sender, EventArgs e)
         {
             var resultData = new Result();
-            ResultInformation resultInformation = null;
             ResultDisplay displayInformation = null;
 
             ButtonDisable(true);
@@ -141,9 +140,8 @@ namespace PatientenAuskunftApp.Views
                 switch (response.Result)
                 {
                     case ResultInformation value:
-                        resultInformation = value;
-                        displayInformation = resultInformation.Display;
-                        resultData = JsonConvert.DeserializeObject<Result>(resultInformation.Result.Raw);
+                        displayInformation = value.Display;
+                        resultData = JsonConvert.DeserializeObject<Result>(value.Result.Raw);
                         break;
 
                     case ApiException<ProblemDetails> exception:

@@ -11,7 +11,6 @@ namespace PatientenAuskunftApp.Views.Onboarding
     {
         private WalkthroughPageViewModel _viewModel;
 
-        private string oldDisplayInfo;
         public WalkthroughPage()
         {
             InitializeComponent();
